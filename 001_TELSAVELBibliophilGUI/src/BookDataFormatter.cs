@@ -3,7 +3,6 @@ using System.Data.SqlTypes;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using TELSAVEL.Bibliophil.Data;
-using Telsavel.Controls;
 
 namespace TELSAVEL.Bibliophil.GUI {
    internal class BookDataFormatter {

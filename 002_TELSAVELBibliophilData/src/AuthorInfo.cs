@@ -1,4 +1,3 @@
-using TELSAVEL.Bibliophil.Data.BookDataTableAdapters;
 using System;
 
 namespace TELSAVEL.Bibliophil.Data

@@ -69,6 +69,8 @@ namespace TELSAVEL.Bibliophil.Data
 
             mLogger = logger;
             mConfiguration = configuration;
+            // the CSV export of a book row reads the application language from here
+            mBookData.ExtendedProperties["Configuration"] = configuration;
         }
 
         #endregion
@@ -83,18 +85,18 @@ namespace TELSAVEL.Bibliophil.Data
         public void LoadImages()
         {
             mContentTypeIcons.Clear();
-            mContentTypeIcons.Add(Image.FromFile(@"..\Images\ContentTypeBook.png"));
-            mContentTypeIcons.Add(Image.FromFile(@"..\Images\ContentTypeArticle.png"));
-            mContentTypeIcons.Add(Image.FromFile(@"..\Images\ContentTypeExcerpt.png"));
+            mContentTypeIcons.Add(Image.FromFile(@"../Images/ContentTypeBook.png"));
+            mContentTypeIcons.Add(Image.FromFile(@"../Images/ContentTypeArticle.png"));
+            mContentTypeIcons.Add(Image.FromFile(@"../Images/ContentTypeExcerpt.png"));
 
             mMediaTypeIcons.Clear();
-            mMediaTypeIcons.Add(Image.FromFile(@"..\Images\MediaTypeUnknown.png"));
-            mMediaTypeIcons.Add(Image.FromFile(@"..\Images\MediaTypeBook.png"));
-            mMediaTypeIcons.Add(Image.FromFile(@"..\Images\MediaTypeCopy.png"));
-            mMediaTypeIcons.Add(Image.FromFile(@"..\Images\MediaTypePdf.png"));
-            mMediaTypeIcons.Add(Image.FromFile(@"..\Images\MediaTypeOffice.png"));
-            mMediaTypeIcons.Add(Image.FromFile(@"..\Images\MediaTypeDisk.png"));
-            mMediaTypeIcons.Add(Image.FromFile(@"..\Images\MediaTypeEBook.png"));
+            mMediaTypeIcons.Add(Image.FromFile(@"../Images/MediaTypeUnknown.png"));
+            mMediaTypeIcons.Add(Image.FromFile(@"../Images/MediaTypeBook.png"));
+            mMediaTypeIcons.Add(Image.FromFile(@"../Images/MediaTypeCopy.png"));
+            mMediaTypeIcons.Add(Image.FromFile(@"../Images/MediaTypePdf.png"));
+            mMediaTypeIcons.Add(Image.FromFile(@"../Images/MediaTypeOffice.png"));
+            mMediaTypeIcons.Add(Image.FromFile(@"../Images/MediaTypeDisk.png"));
+            mMediaTypeIcons.Add(Image.FromFile(@"../Images/MediaTypeEBook.png"));
         }
 
         #endregion

@@ -29,7 +29,27 @@ namespace TELSAVEL.Bibliophil.Data
         PrimaryAuthorBook = 1,
         SecondaryAuthorBook = 2,
         PrimaryAuthorArticle = 3,
-        SecondaryAuthorArticle = 4
+        SecondaryAuthorArticle = 4,
+        // Namen, unter denen die Oberfläche dieselben Autorentypen verwendet
+        Author = PrimaryAuthorBook,
+        Book = PrimaryAuthorBook,
+        BookAfter = SecondaryAuthorBook,
+        Article = PrimaryAuthorArticle,
+        ArticleAfter = SecondaryAuthorArticle,
+        BookAuthor = PrimaryAuthorBook,
+        BookEditor = SecondaryAuthorBook,
+        ArticleAuthor = PrimaryAuthorArticle,
+        ArticleEditor = SecondaryAuthorArticle,
+        // Art eines neu angelegten Autors in der Autorenverwaltung (wird nicht gespeichert)
+        Person = 10,
+        Corporation = 11,
+        Unclassified = 12
+    }
+
+    public enum ContentTypes {
+        Book = 1,
+        Article = 2,
+        BookPart = 3
     }
 
     public enum eItemTypes {
@@ -56,5 +76,18 @@ namespace TELSAVEL.Bibliophil.Data
         DataErrorNoAuthorFields,
         DataErrorMissingAuthor,
         DataErrorMissingOwner,
+
+        // Namen, unter denen der Importdialog dieselben Ergebnisse verwendet
+        ColHeaderUnknown = FileErrorUnknownColumnName,
+        ColTitleBookMissing = FileErrorMissingTitleColumn,
+        WrongNumberOfFields = FileErrorWrongFieldCount,
+        TitleMissing = DataErrorNoBookTitle,
+        BooleanValueWrong = DataErrorNoBoolValue,
+        FieldsMissing = DataErrorMissingContentType,
+        LanguagesMissing = DataErrorMissingLanguage,
+        KeywordsMissing = DataErrorMissingKeyword,
+        AuthorsMissing = DataErrorNoAuthorFields,
+        AuthorsNotFoundNewGenerated = DataErrorMissingAuthor,
+        OwnerMissing = DataErrorMissingOwner,
     }
 }

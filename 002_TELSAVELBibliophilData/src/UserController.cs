@@ -70,7 +70,7 @@ namespace TELSAVEL.Bibliophil.Data
             string salted = password + cHardCodeSalt;
             // BCrypt creates a random salt and stores it in the result, so hashing the same
             // password twice gives different strings.
-            string hashed = BCrypt.Net.BCrypt.HashPassword(salted, BCrypt.Net.SaltRevision.Revision2B);
+            string hashed = BCrypt.Net.BCrypt.HashPassword(salted, BCrypt.Net.BCrypt.GenerateSalt(10, 'b'));
             return hashed;
         }
 

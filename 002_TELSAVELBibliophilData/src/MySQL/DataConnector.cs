@@ -200,6 +200,11 @@ namespace TELSAVEL.Bibliophil.Data.MySQL
             CreateRelTableAdapter(mDaRelBookLanguage, mConnection, "book", "language");
             mCmdBuilderRelBookLanguage = new MySqlCommandBuilder(mDaRelBookLanguage);
 
+            // Updates and deletes find their row by the primary key alone: the database sets creationDate and changeDate itself,
+            // so the values in the DataSet never equal the stored ones.
+            foreach (MySqlCommandBuilder builder in new MySqlCommandBuilder[] { mCmdBuilderKeywords, mCmdBuilderKeywordTranslations, mCmdBuilderAuthors, mCmdBuilderOwners, mCmdBuilderUsers, mCmdBuilderUserRights, mCmdBuilderRelUserOwner, mCmdBuilderBooks, mCmdBuilderRelBookAuthor, mCmdBuilderRelBookKeyword, mCmdBuilderRelBookLanguage })
+            	builder.ConflictOption = System.Data.ConflictOption.OverwriteChanges;
+
         }
 
         /// <summary>

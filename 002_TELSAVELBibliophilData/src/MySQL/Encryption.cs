@@ -4,7 +4,7 @@ using System.Text;
 
 namespace TELSAVEL.Bibliophil.Data.MySQL
 {
-    class Encryption
+    public class Encryption
     {
         // Compose string of all characters from the three strings
         public static string ComposeConnectionKey(string dbName, string userName, string pw)

@@ -234,6 +234,11 @@ namespace TELSAVEL.Bibliophil.Data.SQLite
 			this.mDaRelBookLanguage = new SQLiteDataAdapter();
 			CreateRelTableAdapter(this.mDaRelBookLanguage, this.mConnection, "book", "language");
 			this.mCmdBuilderRelBookLanguage = new SQLiteCommandBuilder(this.mDaRelBookLanguage);
+
+			// Updates and deletes find their row by the primary key alone: the database sets creationDate and changeDate itself,
+			// so the values in the DataSet never equal the stored ones.
+			foreach (SQLiteCommandBuilder builder in new SQLiteCommandBuilder[] { this.mCmdBuilderKeywords, this.mCmdBuilderKeywordTranslations, this.mCmdBuilderAuthors, this.mCmdBuilderOwners, this.mCmdBuilderUsers, this.mCmdBuilderUserRights, this.mCmdBuilderRelUserOwner, this.mCmdBuilderBooks, this.mCmdBuilderRelBookAuthor, this.mCmdBuilderRelBookKeyword, this.mCmdBuilderRelBookLanguage })
+				builder.ConflictOption = System.Data.ConflictOption.OverwriteChanges;
 		}
 
 		/// <summary>
@@ -459,7 +464,7 @@ namespace TELSAVEL.Bibliophil.Data.SQLite
 			if (sqLiteConnection == null)
 				sqLiteConnection = new SQLiteConnection(connectionString);
 
-			if (sqLiteConnection.State != ConnectionState.Open)
+			if (sqLiteConnection.State != System.Data.ConnectionState.Open)
 				sqLiteConnection.Open();
 
 			string[] lines = File.ReadAllLines(creationFileName, Encoding.UTF8);
