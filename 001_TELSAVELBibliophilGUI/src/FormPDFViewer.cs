@@ -358,8 +358,10 @@ namespace TELSAVEL.Bibliophil.GUI
 			tsbtnShowBookmarks.Enabled = false;
 
 			//Behind-the-scenes-Aktionen
-			this.tabcViewer.TabPages.Add(newTabPage);
+			// The viewer is listed before its page is added: Mono raises SelectedIndexChanged while adding the
+			// first page, and the handler reads mViewerList at the new index.
 			this.mViewerList.Add(newContrView);
+			this.tabcViewer.TabPages.Add(newTabPage);
 			// Setting the index to the value it already has raises no SelectedIndexChanged event.
 			this.tabcViewer.SelectedIndex = this.tabcViewer.TabPages.Count - 1; //wir wählen immer den letzten Tab aus, da dieser auch zum Eingeben / Handeln der PDFs genutzt wird
 

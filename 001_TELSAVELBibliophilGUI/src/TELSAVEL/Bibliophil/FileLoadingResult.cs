@@ -1,0 +1,10 @@
+namespace TELSAVEL.Bibliophil {
+   /// <summary>
+   /// Ergebnis eines Downloads durch den WebLoader
+   /// </summary>
+   public enum FileLoadingResult {
+      Success,
+      Failure,
+      AuthorizationRequired
+   }
+}
