@@ -19,7 +19,7 @@ namespace TELSAVEL.Bibliophil.Tests
         /// <summary>
         /// Adds a book as the edit dialog does: links by the new row's ID, then the row, then one update.
         /// </summary>
-        private static BookData.BooksRow AddBook(BookDataController controller, string title, int authorID, int languageID, int keywordID, int ownerID)
+        internal static BookData.BooksRow AddBook(BookDataController controller, string title, int authorID, int languageID, int keywordID, int ownerID)
         {
             BookData.BooksRow book = controller.Books.NewBooksRow();
             book.ContentTypeID = 1;
@@ -38,7 +38,7 @@ namespace TELSAVEL.Bibliophil.Tests
             return book;
         }
 
-        private static int AddAuthor(BookDataController controller, string firstName, string lastName)
+        internal static int AddAuthor(BookDataController controller, string firstName, string lastName)
         {
             controller.ReadAuthors();
             BookData.AuthorsRow author = controller.Authors.NewAuthorsRow();
@@ -49,7 +49,7 @@ namespace TELSAVEL.Bibliophil.Tests
             return author.ID;
         }
 
-        private static int AddKeyword(BookDataController controller, string keyword)
+        internal static int AddKeyword(BookDataController controller, string keyword)
         {
             BookData data = controller.BookDataSet;
             BookData.KeywordsRow row = data.Keywords.NewKeywordsRow();
