@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
@@ -10,16 +11,34 @@ namespace TELSAVEL.Bibliophil.Tests
     /// </summary>
     internal static class FormDriver
     {
+        private static readonly List<Timer> sPending = new List<Timer>();
+
+        /// <summary>
+        /// Drops the answers a test registered and did not use, so that they do not answer in the next test.
+        /// </summary>
+        public static void Reset()
+        {
+            foreach (Timer timer in sPending)
+                timer.Dispose();
+            sPending.Clear();
+        }
+
         public static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true).Single();
         }
 
+        /// <summary>
+        /// A tool strip item by name, also inside drop-down menus.
+        /// </summary>
         public static ToolStripItem Item(Control parent, string name)
         {
-            return parent.Controls.Find(name, true).Length == 0
-                ? AllToolStrips(parent).Select(s => s.Items.Find(name, true).FirstOrDefault()).First(i => i != null)
-                : null;
+            return AllToolStrips(parent).SelectMany(s => AllItems(s.Items)).First(i => i.Name == name);
+        }
+
+        private static ToolStripItem[] AllItems(ToolStripItemCollection items)
+        {
+            return items.Cast<ToolStripItem>().SelectMany(i => new[] { i }.Concat(i is ToolStripDropDownItem ? AllItems(((ToolStripDropDownItem)i).DropDownItems) : new ToolStripItem[0])).ToArray();
         }
 
         private static ToolStrip[] AllToolStrips(Control parent)
@@ -46,13 +65,32 @@ namespace TELSAVEL.Bibliophil.Tests
         /// </summary>
         public static void WhenOpened<T>(Action<T> answer) where T : Form
         {
+            WhenOpened<T>(f => true, answer);
+        }
+
+        /// <summary>
+        /// Answers the next message box (Mono shows it as a form of its own) with the given result.
+        /// </summary>
+        public static void AnswerMessageBox(DialogResult answer, int count = 1)
+        {
+            WhenOpened<Form>(f => f.GetType().Name == "MessageBoxForm", box =>
+            {
+                box.DialogResult = answer;
+                if (count > 1) AnswerMessageBox(answer, count - 1);
+            });
+        }
+
+        public static void WhenOpened<T>(Func<T, bool> match, Action<T> answer) where T : Form
+        {
             Timer timer = new Timer { Interval = 50 };
+            sPending.Add(timer);
             timer.Tick += (s, e) =>
             {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && match(f));
                 if (form == null) return;
                 timer.Stop();
                 timer.Dispose();
+                sPending.Remove(timer);
                 answer(form);
             };
             timer.Start();

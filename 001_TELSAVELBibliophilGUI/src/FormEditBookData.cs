@@ -192,6 +192,7 @@ namespace TELSAVEL.Bibliophil.GUI
             hlbOwner.Visible = HelpManagement.HelpIconsVisible;
 
             hlbPrimarySource.Visible = HelpManagement.HelpIconsVisible;
+            hlbKeywords.Visible = HelpManagement.HelpIconsVisible;
             hlbOK.Visible = HelpManagement.HelpIconsVisible;
             hlbNextBook.Visible = HelpManagement.HelpIconsVisible;
         }
@@ -705,9 +706,9 @@ namespace TELSAVEL.Bibliophil.GUI
             this.lbMediaTypes.SelectedIndex = -1;
 
             this.clbKeywords.ClearSelected();
-            foreach (int i in this.clbKeywords.CheckedIndices) this.clbKeywords.SetItemChecked(i, false);
+            foreach (int i in this.clbKeywords.CheckedIndices.Cast<int>().ToList()) this.clbKeywords.SetItemChecked(i, false);
             this.clbLanguages.ClearSelected();
-            foreach (int i in this.clbLanguages.CheckedIndices) this.clbLanguages.SetItemChecked(i, false);
+            foreach (int i in this.clbLanguages.CheckedIndices.Cast<int>().ToList()) this.clbLanguages.SetItemChecked(i, false);
             this.txtComments.Text = String.Empty;
 
             this.cmbOwner.SelectedIndex = -1;

@@ -169,9 +169,9 @@ namespace TELSAVEL.Bibliophil.GUI
 
 			foundErrors = importer.CheckData(lines, delimiter, entryDelimiter);
 			this.ShowResult(foundErrors);
-			// CheckData must return at least one entry. Only the first entry's CancelImport
-			// decides whether the import runs, after every message has been shown.
-			if (foundErrors[0].CancelImport)
+			// An empty list means the file has no problems. Otherwise only the first entry's
+			// CancelImport decides whether the import runs, after every message has been shown.
+			if (foundErrors.Count > 0 && foundErrors[0].CancelImport)
 			{
 				// The handlers are detached on both exit paths, so the importer keeps no reference
 				// to this form.

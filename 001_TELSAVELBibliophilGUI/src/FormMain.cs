@@ -603,6 +603,7 @@ namespace TELSAVEL.Bibliophil.GUI
         private void HelpManagement_ChangeHelpIconsVisibiliy(object sender, EventArgs e)
         {
             tsbtnTuggleHelpIcons.Checked = HelpManagement.HelpIconsVisible;
+            SetHelpIcons();
         }
 
 
