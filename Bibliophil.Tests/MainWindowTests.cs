@@ -197,6 +197,42 @@ namespace TELSAVEL.Bibliophil.Tests
             }
         }
 
+        /// <summary>
+        /// Types into the current cell through the grid's editing control, then presses the key as the grid processes it.
+        /// </summary>
+        private static void TypeInCell(DataGridView grid, string text, Keys key)
+        {
+            if (!grid.IsCurrentCellInEditMode) grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.NotifyCurrentCellDirty(true);
+            typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { key });
+        }
+
+        [Fact]
+        public void AnAuthorTypedIntoTheNewRowOfTheAuthorManagementIsSaved()
+        {
+            using (FormMain main = StartAndLogOn(out BookDataController controller))
+            {
+                FormDriver.WhenOpened<FormManageAuthors>(authors =>
+                {
+                    DataGridView grid = FormDriver.Find<DataGridView>(authors, "dgvAuthors");
+                    FormDriver.Find<Button>(authors, "btnNew").PerformClick();
+                    TypeInCell(grid, "Johann Wolfgang", Keys.Tab);
+                    TypeInCell(grid, "Goethe", Keys.Tab);
+                    TypeInCell(grid, "Dr.", Keys.Enter);
+                    FormDriver.Find<Button>(authors, "btnOK").PerformClick();
+                });
+                FormDriver.Item(main, "tsbtnAuthors").PerformClick();
+
+                // what the database holds, without the rows of this session
+                controller.Authors.Clear();
+                controller.ReadAuthors();
+                BookData.AuthorsRow saved = controller.Authors.Cast<BookData.AuthorsRow>().Single();
+                Assert.Equal(new[] { "Johann Wolfgang", "Goethe", "Dr." }, new[] { saved.FirstName, saved.LastName, saved.Title });
+                Assert.Equal(saved.ID, controller.BookDataSet.Authors.FindAuthorbyName("Goethe, Johann Wolfgang").Single().ID);
+            }
+        }
+
         [Fact]
         public void AnOwnerWithoutBooksIsDeletedInTheOwnerManagement()
         {

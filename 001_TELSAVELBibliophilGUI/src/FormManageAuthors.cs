@@ -97,7 +97,9 @@ namespace TELSAVEL.Bibliophil.GUI
                 dgvAuthors.Columns.Remove(colAuthorRow);
                 dgvAuthors.Columns.Remove(colPosition);
                 // Catalogue mode keeps AllowUserToAddRows, and CreateNewAuthor jumps to that new
-                // row.
+                // row. Mono's grid adds a blank second row and loses the typed one when its new row
+                // of a bound table is entered, so there CreateNewAuthor adds the row to the table.
+                dgvAuthors.AllowUserToAddRows = Type.GetType("Mono.Runtime") == null;
                 dgvAuthors.DataSource = controller.Authors;
             }
         }
@@ -185,10 +187,12 @@ namespace TELSAVEL.Bibliophil.GUI
             }
             else
             {
+                if (!dgvAuthors.AllowUserToAddRows)
+                    mBookDataController.Authors.AddAuthorsRow(mBookDataController.Authors.NewAuthorsRow());
                 // Scrolle zur letzen Row
                 dgvAuthors.FirstDisplayedScrollingRowIndex = dgvAuthors.Rows.Count - 1;
-                // Make the first editable cell of NewRow the active cell.
-                dgvAuthors.CurrentCell = dgvAuthors.Rows[dgvAuthors.NewRowIndex].Cells[2];
+                // Make the first editable cell of the last row (NewRow, or the row added above) the active cell.
+                dgvAuthors.CurrentCell = dgvAuthors.Rows[dgvAuthors.Rows.Count - 1].Cells[2];
                 // Invoke EditMode of dataGridView (if CurrentCell is in the editable mode).
                 dgvAuthors.BeginEdit(false);
             }
