@@ -234,6 +234,36 @@ namespace TELSAVEL.Bibliophil.Tests
         }
 
         [Fact]
+        public void AfterTheManagementDialogsTheUserLogsOffAndOnAgain()
+        {
+            using (FormMain main = StartAndLogOn(out BookDataController controller))
+            {
+                // the dialogs that show the controller's data, each closed again
+                foreach (string dialog in new[] { "tsbtnUserManagement", "tsbtnOwnerManagement", "tsbtnAuthors", "tsbtnKeywords", "tsbtnRawDataCheck", "btnAdvancedSearch" })
+                {
+                    FormDriver.WhenOpened<Form>(f => f != main && f.Modal, f => f.Close());
+                    if (dialog == "btnAdvancedSearch") FormDriver.Find<Button>(main, dialog).PerformClick();
+                    else FormDriver.Item(main, dialog).PerformClick();
+                }
+                FormDriver.Item(main, "tsbtnDisconnect").PerformClick();
+                Label connection = FormDriver.Find<Label>(main, "lblConnectionInfo");
+                Assert.DoesNotContain("'admin'", connection.Text);
+
+                string message = null;
+                FormDriver.WhenOpened<FormLogon>(logon =>
+                {
+                    FormDriver.Find<TextBox>(logon, "txtPassword").Text = "ChangeMe";
+                    FormDriver.Find<Button>(logon, "btnOK").PerformClick();
+                    message = FormDriver.Find<Label>(logon, "lblMessage").Text;
+                    if (message != "") logon.Close();
+                });
+                FormDriver.Item(main, "tsbtnConnect").PerformClick();
+                Assert.Equal("", message);
+                Assert.Contains("'admin'", connection.Text);
+            }
+        }
+
+        [Fact]
         public void AnOwnerWithoutBooksIsDeletedInTheOwnerManagement()
         {
             using (FormMain main = StartAndLogOn(out BookDataController controller))

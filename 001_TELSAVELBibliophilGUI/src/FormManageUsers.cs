@@ -24,6 +24,8 @@ namespace TELSAVEL.Bibliophil.GUI
 			mBookDataController = controller;
 			InitializeComponent();
 			dgvUsers.DataSource = controller.Users;
+			// Geschlossen reagiert der Dialog nicht mehr auf die Benutzerdaten (die nächste Anmeldung liest sie neu).
+			FormClosed += (sender, e) => dgvUsers.DataSource = null;
 		}
 
 		/// <summary>
