@@ -295,19 +295,23 @@ namespace TELSAVEL.Bibliophil.Tests
         {
             using (FormMain main = StartAndLogOn(out BookDataController controller))
             {
+                DataLibraryTests.AddKeyword(controller, "Roman");
+                // as the export writes them: lists of quoted entries, an empty cell for none
                 string file = Path.Combine(Path.GetTempPath(), "import-" + Guid.NewGuid().ToString("N") + ".csv");
                 File.WriteAllLines(file, new[] {
                     "content type;title book;authors book;authors article;languages;keywords;last query;owner",
-                    "1;\"Der Process\";\"Kafka, Franz\";;\"Deutsch\";;\"0001-01-01 00:00:00\";\"\"" });
+                    "1;\"Der Process\";\"Kafka, Franz\";;\"Deutsch\"|\"Englisch\";\"Roman\";\"0001-01-01 00:00:00\";\"\"",
+                    "1;\"Das Schloss\";\"Kafka, Franz\";;;;\"0001-01-01 00:00:00\";\"\"" });
 
                 FormDriver.WhenOpened<FormImportData>(import =>
                 {
-                    // the warnings of the check: keyword, author and owner missing
-                    FormDriver.AnswerMessageBox(DialogResult.OK, 3);
+                    // the warnings of the check: author and owner missing
+                    FormDriver.AnswerMessageBox(DialogResult.OK, 2);
                     FormDriver.WhenOpened<FormEditImportData>(edit =>
                     {
                         ComboBox owner = FormDriver.Find<ComboBox>(edit, "cmbOwner");
                         Type(owner, () => owner.SelectedIndex = 1);
+                        FormDriver.Find<CheckBox>(edit, "chbOwnerUseForAll").Checked = true;
                         FormDriver.Find<Button>(edit, "btnOK").PerformClick();
                     });
                     // what the file chooser does on OK
@@ -318,10 +322,14 @@ namespace TELSAVEL.Bibliophil.Tests
                 });
                 FormDriver.Item(main, "tsbtnDataImport").PerformClick();
 
-                Assert.Equal(new[] { "Der Process" }, ListedTitles(main));
+                Assert.Equal(new[] { "Das Schloss", "Der Process" }, ListedTitles(main).OrderBy(t => t));
                 DataRow listed = controller.GetBookList().Table.Rows[0];
                 Assert.Equal("Kafka, Franz", listed["AuthorFullName"]);
                 Assert.Equal("Administrator, Bibliophil", listed["Owner"]);
+                Func<string, int[]> links = title => controller.Books.Cast<BookData.BooksRow>().Where(b => b.Title == title)
+                    .Select(b => new[] { b.GetRel_Book_LanguageRows().Length, b.GetRel_Book_KeywordRows().Length }).Single();
+                Assert.Equal(new[] { 2, 1 }, links("Der Process"));
+                Assert.Equal(new[] { 0, 0 }, links("Das Schloss"));
             }
         }
 

@@ -255,6 +255,8 @@ namespace TELSAVEL.Bibliophil.Data
                 {
                     languageFound = false;
                     lang = sLang.Trim(cTextQualifier);
+                    // An empty cell holds no language.
+                    if (lang == string.Empty) continue;
                     foreach (ValueItem<int> item in languageIDs)
                         if (lang == item.Item)
                         {
@@ -313,6 +315,8 @@ namespace TELSAVEL.Bibliophil.Data
                 {
                     kwFound = false;
                     key = sKeyword.Trim(cTextQualifier);
+                    // An empty cell holds no keyword.
+                    if (key == string.Empty) continue;
                     foreach (ValueItem<int> item in keywordIDs)
                         if (key == item.Item)
                         {
@@ -652,8 +656,7 @@ namespace TELSAVEL.Bibliophil.Data
 
         /// <summary>
         /// Unknown names go to missingKeyxwords in file order, and duplicates are kept. Returns
-        /// true when every name matched. An empty cell yields one empty name, which counts as
-        /// missing unless an empty keyword exists.
+        /// true when every name matched. An empty cell holds no keyword.
         /// </summary>
         private bool GetKeywords(string[] lineFields, char listDelimiter, out List<int> foundKeywordIDs, out List<string> missingKeyxwords)
         {
@@ -672,6 +675,7 @@ namespace TELSAVEL.Bibliophil.Data
             {
                 keywordFound = false;
                 keyName = sKey.Trim(cTextQualifier);
+                if (keyName == string.Empty) continue;
                 foreach (ValueItem<int> item in kewordIDs)
                 {
                     if (keyName == item.Item)
