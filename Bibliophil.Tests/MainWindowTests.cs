@@ -233,6 +233,73 @@ namespace TELSAVEL.Bibliophil.Tests
             }
         }
 
+        /// <summary>
+        /// Releases a key in the control as the key message does: the form sees it first (KeyPreview), then the control.
+        /// </summary>
+        private static void ReleaseKey(Control control, Keys key)
+        {
+            object[] message = { Message.Create(control.Handle, 0x0101, (IntPtr)key, IntPtr.Zero) };
+            typeof(Control).GetMethod("ProcessKeyMessage", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, message);
+        }
+
+        [Fact]
+        public void DeleteInAnEditedCellDeletesNeitherTheAuthorNorTheOwner()
+        {
+            using (FormMain main = StartAndLogOn(out BookDataController controller))
+            {
+                int author = DataLibraryTests.AddAuthor(controller, "Niemand", "Unbekannt");
+                BookData.OwnersRow owner = controller.Owners.NewOwnersRow();
+                owner.FirstName = "Otto";
+                owner.LastName = "Ohnebuch";
+                controller.Owners.AddOwnersRow(owner);
+                controller.UpdateOwners(BibEnvironment.CurrentUser.ID);
+                // a user who answers the question to delete with Yes
+                FormDriver.AnswerMessageBox(DialogResult.Yes, 2);
+                foreach (string dialog in new[] { "tsbtnAuthors", "tsbtnOwnerManagement" })
+                {
+                    FormDriver.WhenOpened<Form>(f => f != main && f.Modal, f =>
+                    {
+                        DataGridView grid = f.Controls.OfType<DataGridView>().Single();
+                        grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells.Cast<DataGridViewCell>().Any(c => "Ohnebuch".Equals(c.Value) || "Unbekannt".Equals(c.Value))).Cells[2];
+                        grid.BeginEdit(true);
+                        ReleaseKey(grid.EditingControl, Keys.Delete);
+                        FormDriver.Find<Button>(f, "btnOK").PerformClick();
+                    });
+                    FormDriver.Item(main, dialog).PerformClick();
+                }
+
+                controller.ReadAuthors();
+                controller.ReadOwners();
+                Assert.False(controller.Authors.FindByID(author).Deleted);
+                Assert.False(controller.Owners.FindByID(owner.ID).Deleted);
+            }
+        }
+
+        [Fact]
+        public void TheSourceReferenceNamesACoAuthorWithoutFirstNameAndTheMailKeepsTheTitle()
+        {
+            using (FormMain main = StartAndLogOn(out BookDataController controller))
+            {
+                AddBookInData(main, controller, "Briefe & Notizen", "Goethe, Johann Wolfgang");
+                BookData.BooksRow book = controller.Books.Cast<BookData.BooksRow>().Single();
+                controller.AddAuthorToBook(book.ID, DataLibraryTests.AddAuthor(controller, "", "Anonymus"), eAuthorType.SecondaryAuthorBook, 2);
+                controller.UpdateBookData(BibEnvironment.CurrentUser.ID);
+                SelectBook(main, "Briefe & Notizen");
+                string wolf = null;
+                FormDriver.WhenOpened<FormCreateSourceReference>(dialog =>
+                {
+                    wolf = FormDriver.Find<TextBox>(dialog, "txtWolf").Text;
+                    dialog.Close();
+                });
+                FormDriver.Find<Button>(main, "btnCreateRef").PerformClick();
+                Assert.StartsWith("Goethe, J., Anonymus: Briefe & Notizen.", wolf);
+
+                // the mail link body that "Per E-Mail senden" hands on
+                string body = (string)typeof(FormMain).Assembly.GetType("TELSAVEL.Bibliophil.GUI.BookDataFormatter").GetMethod("CreateReference").Invoke(null, new object[] { book, "EMail" });
+                Assert.Contains("Titel:  Briefe%20%26%20Notizen%0A", body);
+            }
+        }
+
         [Fact]
         public void AfterTheManagementDialogsTheUserLogsOffAndOnAgain()
         {

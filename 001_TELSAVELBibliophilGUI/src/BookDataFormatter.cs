@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Data.SqlTypes;
 using System.Runtime.CompilerServices;
@@ -12,19 +13,20 @@ namespace TELSAVEL.Bibliophil.GUI {
          switch( refType ) {
             case "EMail": {
                   // "%0A" is a URL-encoded line feed, so the text can go into a mail link body and
-                  // still break lines there.
+                  // still break lines there. The values are URL-encoded as well, so that "&", "#"
+                  // or "%" in them do not end or garble the body.
                   string lineBreak = "%0A";
                   string authors = CreateAuthorList( bRow, eAuthorType.Author, refType );
                   if( authors.Length > 0 )
-                     rc = rc + "Autoren:  " + authors + lineBreak;
+                     rc = rc + "Autoren:  " + Uri.EscapeDataString( authors ) + lineBreak;
                   if( bRow.Title.Length > 0 )
-                     rc = rc + "Titel:  " + bRow.Title + lineBreak;
+                     rc = rc + "Titel:  " + Uri.EscapeDataString( bRow.Title ) + lineBreak;
                   if( bRow.SubTitle.Length > 0 )
-                     rc = rc + "Untertitel:  " + bRow.SubTitle + lineBreak;
+                     rc = rc + "Untertitel:  " + Uri.EscapeDataString( bRow.SubTitle ) + lineBreak;
                   if( bRow.Publisher.Length > 0 )
-                     rc = rc + "Verlag:  " + bRow.Publisher + lineBreak;
+                     rc = rc + "Verlag:  " + Uri.EscapeDataString( bRow.Publisher ) + lineBreak;
                   if( bRow.PublishingYear.Length > 0 )
-                     rc = rc + "Erscheinungsjahr:  " + bRow.PublishingYear + lineBreak;
+                     rc = rc + "Erscheinungsjahr:  " + Uri.EscapeDataString( bRow.PublishingYear ) + lineBreak;
                }
                break;
             case "Display":
@@ -74,11 +76,10 @@ namespace TELSAVEL.Bibliophil.GUI {
                   rc = rc + pe[0].FirstName.Substring( 0, 1 ) + ".";
                }
                if( pe.Count > 1 ) {
-                  // Substring(0, 1) throws when a co-author has an empty first name. Only the
-                  // first author's first name is checked for that.
-                  rc = rc + ", " + pe[1].FirstName.Substring( 0, 1 ) + ". " + pe[1].LastName;
+                  // A co-author without a first name is listed by the surname alone.
+                  rc = rc + ", " + ( string.IsNullOrWhiteSpace( pe[1].FirstName ) ? "" : pe[1].FirstName.Substring( 0, 1 ) + ". " ) + pe[1].LastName;
                   if( pe.Count == 3 )
-                     rc = rc + ", " + pe[2].FirstName.Substring( 0, 1 ) + ". " + pe[2].LastName;
+                     rc = rc + ", " + ( string.IsNullOrWhiteSpace( pe[2].FirstName ) ? "" : pe[2].FirstName.Substring( 0, 1 ) + ". " ) + pe[2].LastName;
                   else if( pe.Count > 3 )
                      rc += " et al.";
                }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 using TELSAVEL.BaseLib;
@@ -70,7 +71,7 @@ namespace TELSAVEL.Bibliophil.GUI
 
 		private static string Like(string text)
 		{
-			return Quote("%" + text.Trim() + "%");
+			return Quote("%" + Regex.Replace(text.Trim(), @"[\[\]*%]", "[$0]") + "%");
 		}
 
 		/// <summary>

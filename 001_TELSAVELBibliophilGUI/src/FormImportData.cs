@@ -400,6 +400,8 @@ namespace TELSAVEL.Bibliophil.GUI
 			{
 				components.Dispose();
 			}
+			if(disposing && mFormEditImportData != null)
+				mFormEditImportData.Dispose();
 			base.Dispose(disposing);
 		}
 

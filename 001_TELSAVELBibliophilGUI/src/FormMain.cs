@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.IO;
 using System.Data;
 using System.Linq;
+using System.Text.RegularExpressions;
 
 using TELSAVEL.WinForms;
 using TELSAVEL.BaseLib;
@@ -317,10 +318,11 @@ namespace TELSAVEL.Bibliophil.GUI
             string title_author_pattern, keyword_pattern;
             title_author_pattern = txtQuickSearch1.Text.Trim();
             // Single quotes are doubled because the text goes into a quoted DataView filter
-            // literal, so O'Brien becomes 'O''Brien'.
-            title_author_pattern = title_author_pattern.Replace("'", "''");
+            // literal, so O'Brien becomes 'O''Brien'. Wildcards and brackets are put in brackets,
+            // so that "*", "%", "[" and "]" are searched for as they are.
+            title_author_pattern = Regex.Replace(title_author_pattern.Replace("'", "''"), @"[\[\]*%]", "[$0]");
             keyword_pattern = txtQuickSearch2.Text.Trim();
-            keyword_pattern = keyword_pattern.Replace("'", "''");
+            keyword_pattern = Regex.Replace(keyword_pattern.Replace("'", "''"), @"[\[\]*%]", "[$0]");
 
             // Example: "Kant" and "Ethik" give "(Title LIKE '%Kant%' OR SubTitle LIKE '%Kant%' OR
             // AllAuthors LIKE '%Kant%') AND Keywords LIKE '%Ethik%'". Two empty boxes give an

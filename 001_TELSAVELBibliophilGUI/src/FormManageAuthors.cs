@@ -111,9 +111,10 @@ namespace TELSAVEL.Bibliophil.GUI
         private void FormManageAuthors_KeyUp(object sender, KeyEventArgs e)
         {
             // This handler runs at form level because KeyPreview is set; Alt and Ctrl combinations
-            // are left alone.
+            // are left alone, and so is Delete while a cell is edited, where it deletes a character.
             if (e.Alt || e.Control) return;
             if (e.KeyCode != Keys.Delete) return;
+            if (dgvAuthors.IsCurrentCellInEditMode) return;
             e.Handled = true;
             e.SuppressKeyPress = true;
             DeleteAuthor();
@@ -231,8 +232,7 @@ namespace TELSAVEL.Bibliophil.GUI
                         {
                             txt += "\n" + BookDataFormatter.CreateReference(rel.BooksRow, "Display");
                         }
-                        txt += "\n\nDer Autor {0} kann daher nicht gelöscht werden.";
-                        txt = string.Format(txt, authorsRow.FullName);
+                        txt += string.Format("\n\nDer Autor {0} kann daher nicht gelöscht werden.", authorsRow.FullName);
                     }
                     else
                     {

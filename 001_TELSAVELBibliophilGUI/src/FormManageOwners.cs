@@ -70,10 +70,12 @@ namespace TELSAVEL.Bibliophil.GUI
         private void FormManageOwners_KeyUp(object sender, KeyEventArgs e)
         {
             // KeyPreview is on, so the form sees Delete before the grid. Alt and Ctrl combinations
-            // are left to other handlers.
+            // are left to other handlers, and Delete in an edited cell deletes a character there.
             if (e.Alt || e.Control)
                 return;
             if (e.KeyCode != Keys.Delete)
+                return;
+            if (dgvOwners.IsCurrentCellInEditMode)
                 return;
             e.Handled = true;
             e.SuppressKeyPress = true;
@@ -201,8 +203,7 @@ namespace TELSAVEL.Bibliophil.GUI
                     {
                         msg += "\n" + BookDataFormatter.CreateReference(bookRow, "Display");
                     }
-                    msg += "\n\nDer Besitzer {0} kann daher nicht gelöscht werden.";
-                    msg = string.Format(msg, ownerRow.FullName);
+                    msg += string.Format("\n\nDer Besitzer {0} kann daher nicht gelöscht werden.", ownerRow.FullName);
                 }
                 else /// booksRows.Length > 10
                 {

@@ -202,7 +202,7 @@ namespace TELSAVEL.Bibliophil.GUI
 					{
 						Tuple<string, string> userData = frmLogonDL.GetUserData();
 
-						this.ActiveViewer.ShowLoadInfo = true;
+						this.mViewerList[this.mViewerList.Count - 1].ShowLoadInfo = true;
 						this.tsbtnCloseTab.Enabled = false;
 						// Subscribe again so that the retry reports back to the same, still-last
 						// tab. Credentials are passed only for this call.
@@ -410,6 +410,7 @@ namespace TELSAVEL.Bibliophil.GUI
 			this.tsbtnLastPage.Enabled = folderContainsData;
 			this.tsbtnZoomOut.Enabled = folderContainsData;
 			this.tsbtnZoomIn.Enabled = folderContainsData;
+			this.tsbtnShowBookmarks.Enabled = folderContainsData && this.ActiveViewer.Document.Bookmarks != null && this.ActiveViewer.Document.Bookmarks.Count > 0;
 
 			//Texteingabefeld anpassen
 			this.tstxtPage.Text = this.ActiveViewer.Page.ToString();

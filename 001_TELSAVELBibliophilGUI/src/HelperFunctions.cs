@@ -14,10 +14,11 @@ namespace TELSAVEL.Bibliophil.GUI
         {
             // Calculate row number
             int row = -1;
-            // Row assumes every row has RowTemplate.Height and ignores scrolling; e.g. header 23,
-            // height 22, yPos 70 gives (70-23)/22 = 2. Clicks on the header give -1.
+            // Row assumes every row has RowTemplate.Height and counts from the first row shown;
+            // e.g. header 23, height 22, yPos 70 gives (70-23)/22 = 2, plus the rows scrolled
+            // out of view. Clicks on the header give -1.
             if (yPos - gridView.ColumnHeadersHeight > 0)
-                row = ((yPos - gridView.ColumnHeadersHeight) / gridView.RowTemplate.Height);
+                row = ((yPos - gridView.ColumnHeadersHeight) / gridView.RowTemplate.Height) + gridView.FirstDisplayedScrollingRowIndex;
 
 
             // Calculate column index

@@ -158,8 +158,17 @@ namespace TELSAVEL.Bibliophil {
                   mErrorMessage += "\n\nEs konnte keine Verbindung zur Webseite hergestellt werden.";
                   break;
             }
+            // The error response holds the connection until it is closed.
+            if( e.Response != null ) e.Response.Close();
             if( mLogger != null ) mLogger.Log( "Download einer Datei ist fehlgeschlagen.\nURL: " + mUri, e  );
             OnFileLoaded( errResult );
+            return;
+         }
+         catch( IOException ioEx ) {
+            // The connection broke off while the body was read.
+            mErrorMessage = "Der Download der Datei ist fehlgeschlagen.\n\nEs konnte keine Verbindung zur Webseite hergestellt werden.";
+            if( mLogger != null ) mLogger.Log( "Download einer Datei ist fehlgeschlagen.\nURL: " + mUri, ioEx );
+            OnFileLoaded( FileLoadingResult.Failure );
             return;
          }
          OnFileLoaded( FileLoadingResult.Success );
