@@ -370,23 +370,24 @@ namespace TELSAVEL.Bibliophil.Tests
                     "1;\"Der Process\";\"Kafka, Franz\";;\"Deutsch\"|\"Englisch\";\"Roman\";\"0001-01-01 00:00:00\";\"\"",
                     "1;\"Das Schloss\";\"Kafka, Franz\";;;;\"0001-01-01 00:00:00\";\"\"" });
 
-                FormDriver.WhenOpened<FormImportData>(import =>
+                Action<string> import = path => FormDriver.WhenOpened<FormImportData>(dialog =>
                 {
-                    // the warnings of the check: author and owner missing
-                    FormDriver.AnswerMessageBox(DialogResult.OK, 2);
-                    FormDriver.WhenOpened<FormEditImportData>(edit =>
-                    {
-                        ComboBox owner = FormDriver.Find<ComboBox>(edit, "cmbOwner");
-                        Type(owner, () => owner.SelectedIndex = 1);
-                        FormDriver.Find<CheckBox>(edit, "chbOwnerUseForAll").Checked = true;
-                        FormDriver.Find<Button>(edit, "btnOK").PerformClick();
-                    });
                     // what the file chooser does on OK
-                    FormDriver.Find<TextBox>(import, "txtFileName").Text = file;
-                    typeof(FormImportData).GetMethod("SetButtonStates", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(import, null);
-                    FormDriver.Find<Button>(import, "btnStartImport").PerformClick();
-                    import.Close();
+                    FormDriver.Find<TextBox>(dialog, "txtFileName").Text = path;
+                    typeof(FormImportData).GetMethod("SetButtonStates", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, null);
+                    FormDriver.Find<Button>(dialog, "btnStartImport").PerformClick();
+                    dialog.Close();
                 });
+                // the warnings of the check: author and owner missing
+                FormDriver.AnswerMessageBox(DialogResult.OK, 2);
+                FormDriver.WhenOpened<FormEditImportData>(edit =>
+                {
+                    ComboBox owner = FormDriver.Find<ComboBox>(edit, "cmbOwner");
+                    Type(owner, () => owner.SelectedIndex = 1);
+                    FormDriver.Find<CheckBox>(edit, "chbOwnerUseForAll").Checked = true;
+                    FormDriver.Find<Button>(edit, "btnOK").PerformClick();
+                });
+                import(file);
                 FormDriver.Item(main, "tsbtnDataImport").PerformClick();
 
                 Assert.Equal(new[] { "Das Schloss", "Der Process" }, ListedTitles(main).OrderBy(t => t));
@@ -397,6 +398,14 @@ namespace TELSAVEL.Bibliophil.Tests
                     .Select(b => new[] { b.GetRel_Book_LanguageRows().Length, b.GetRel_Book_KeywordRows().Length }).Single();
                 Assert.Equal(new[] { 2, 1 }, links("Der Process"));
                 Assert.Equal(new[] { 0, 0 }, links("Das Schloss"));
+
+                // a list of print books: one author column, no keywords and no date of the last query
+                File.WriteAllLines(file, new[] { "content type;title book;authors book;owner", "1;\"Amerika\";\"Kafka, Franz\";\"Administrator, Bibliophil\"" });
+                import(file);
+                FormDriver.Item(main, "tsbtnDataImport").PerformClick();
+                BookData.BooksRow amerika = controller.Books.Cast<BookData.BooksRow>().Single(b => b.Title == "Amerika");
+                Assert.Equal("Kafka, Franz", amerika.GetRel_Book_AuthorRows().Single().AuthorsRow.FullName);
+                Assert.Equal(DateTime.MinValue, amerika.WebLastQuery);
             }
         }
 

@@ -1038,15 +1038,12 @@ namespace TELSAVEL.Bibliophil.Data
                 {
                     if (bKeywordRow.KeywordsRow == null)
                         throw new MissingDataException("A book references to a not existing keyword.", "book ID " + bRow.ID.ToString(), "keyword ID " + bKeywordRow.KeywordID.ToString());
-                    // The separator is added before the lookup, so a keyword missing from
-                    // keywordItems, because it is deleted or untranslated, still leaves an empty
-                    // ", " slot.
-                    if (keywords.Length > 0)
-                        keywords += ", ";
+                    // The separator is added with the keyword, so a keyword missing from
+                    // keywordItems, because it is deleted or untranslated, leaves no empty slot.
                     foreach (ValueItem<int> keywordItem in keywordItems)
                     {
                         if (keywordItem.ID == bKeywordRow.KeywordID)
-                            keywords += keywordItem.Item;
+                            keywords += (keywords.Length > 0 ? ", " : "") + keywordItem.Item;
                     }
                 }
                 // iterate over languages 
@@ -1054,14 +1051,11 @@ namespace TELSAVEL.Bibliophil.Data
                 {
                     if (bLanguageRow.LanguagesRow == null)
                         throw new MissingDataException("A book references to a not existing language.", "book ID " + bRow.ID.ToString(), "language ID " + bLanguageRow.LanguageID.ToString());
-                    // As with keywords, a language absent from languageItems still adds a
-                    // separator with no name after it.
-                    if (languages.Length > 0)
-                        languages += ", ";
+                    // As with keywords, a language absent from languageItems adds no separator.
                     foreach (ValueItem<int> languageItem in languageItems)
                     {
                         if (languageItem.ID == bLanguageRow.LanguageID)
-                            languages += languageItem.Item;
+                            languages += (languages.Length > 0 ? ", " : "") + languageItem.Item;
                     }
                 }
                 // get the one category

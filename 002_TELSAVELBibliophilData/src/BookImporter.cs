@@ -197,10 +197,9 @@ namespace TELSAVEL.Bibliophil.Data
             {
                 fields = Split(lines[i], fieldDelimiter);
 
-                // Both author columns are indexed directly, so this needs both "authors book" and
-                // "authors article" present. CheckData only requires one of them.
-                authorFieldBook = fields[ mDateHeaderList["authors book"]];
-                authorFiedArticle = fields[mDateHeaderList["authors article"]];
+                // CheckData requires only one of the two author columns; a missing one holds no author.
+                authorFieldBook = mDateHeaderList.ContainsKey("authors book") ? fields[mDateHeaderList["authors book"]] : string.Empty;
+                authorFiedArticle = mDateHeaderList.ContainsKey("authors article") ? fields[mDateHeaderList["authors article"]] : string.Empty;
 
                 fieldsBook = Split(authorFieldBook, listDelimiter);
                 for (int n = 0; n < fieldsBook.Length; n++) fieldsBook[n] = fieldsBook[n].Trim(cTextQualifier);
@@ -228,9 +227,8 @@ namespace TELSAVEL.Bibliophil.Data
         }
         /// <summary>
         /// Unknown languages block the import, since the result is flagged true. Only known
-        /// languages are later linked in ImportData. The count is per language occurrence, not per
-        /// row. So one row with two unknown languages counts 2, even though the text says
-        /// "Publikationen".
+        /// languages are later linked in ImportData. As in CheckKeywords, each affected row counts
+        /// once.
         /// </summary>
         private ImportResult CheckLanguages(string[] lines, char fieldDelimiter, char listDelimiter)
         {
@@ -241,6 +239,7 @@ namespace TELSAVEL.Bibliophil.Data
             List<string> missingLanguages;
             int language_missing_count;
             bool languageFound;
+            bool lineHasMissing;
             string missingText;
 
             languageIDs = mBookDataController.GetLanguageList();
@@ -251,6 +250,7 @@ namespace TELSAVEL.Bibliophil.Data
                 fields = Split(lines[i], fieldDelimiter);
                 languages = fields[mDateHeaderList["languages"]];
                 langFields = Split(languages, listDelimiter);
+                lineHasMissing = false;
                 foreach (string sLang in langFields)
                 {
                     languageFound = false;
@@ -265,11 +265,12 @@ namespace TELSAVEL.Bibliophil.Data
                         }
                     if (!languageFound)
                     {
-                        language_missing_count++;
+                        lineHasMissing = true;
                         if (!missingLanguages.Contains(lang))
                             missingLanguages.Add(lang);
                     }
                 }
+                if (lineHasMissing) language_missing_count++;
             }
             if (language_missing_count > 0)
             {
@@ -503,16 +504,15 @@ namespace TELSAVEL.Bibliophil.Data
                     }
                 }
 
-                // This indexes the keywords column directly through GetKeywords, so it needs a
-                // "keywords" column in the file.
+                // Without a "keywords" column GetKeywords finds no keyword and none is missing.
                 needSearchKeywords = !GetKeywords(fields, listDelimiter, out keywordFields, out missingKeywords);
                 book.WebURI = GetStringValue(fields, "web URL");
                 book.WebsiteName = GetStringValue(fields, "web site name");
                 book.WebSource = GetBoolValue(fields, "is web source");
                 stringVal = GetStringValue(fields, "last query");
-                // DateTime.Parse uses the current culture and throws on an empty or missing "last
-                // query" value.
-                book.WebLastQuery = DateTime.Parse(stringVal);
+                // DateTime.Parse uses the current culture. An empty or missing "last query" value
+                // means no date, stored as DateTime.MinValue.
+                book.WebLastQuery = string.IsNullOrWhiteSpace(stringVal) ? DateTime.MinValue : DateTime.Parse(stringVal);
                 book.Comment = GetStringValue(fields, "comment");
 
                 needSearchOwner = !GetOwner(fields, book, defaultOwnerID);
@@ -597,8 +597,8 @@ namespace TELSAVEL.Bibliophil.Data
             bool ret;
 
 
-            authorFieldBook = lineFields[mDateHeaderList["authors book"]];
-            authorFiedArticle = lineFields[mDateHeaderList["authors article"]];
+            authorFieldBook = mDateHeaderList.ContainsKey("authors book") ? lineFields[mDateHeaderList["authors book"]] : string.Empty;
+            authorFiedArticle = mDateHeaderList.ContainsKey("authors article") ? lineFields[mDateHeaderList["authors article"]] : string.Empty;
 
             fieldsBook = Split(authorFieldBook, listDelimiter);
             for (int n = 0; n < fieldsBook.Length; n++) fieldsBook[n] = fieldsBook[n].Trim(cTextQualifier);
@@ -667,7 +667,7 @@ namespace TELSAVEL.Bibliophil.Data
 
             foundKeywordIDs = new List<int>();
             missingKeyxwords = new List<string>();
-            keywordField = lineFields[mDateHeaderList["keywords"]];
+            keywordField = mDateHeaderList.ContainsKey("keywords") ? lineFields[mDateHeaderList["keywords"]] : string.Empty;
             keywordNames = Split(keywordField, listDelimiter);
             kewordIDs = mBookDataController.GetKeywordList();
             bool keywordFound;

@@ -143,7 +143,10 @@ namespace TELSAVEL.Bibliophil.Data.MySQL
                 {
                     /// Decrtpt the input
                     outputByte = new byte[memDecStream.Length];
-                    cryptDecStream.Read(outputByte, 0, outputByte.Length);
+                    // A read may return fewer bytes than asked for, so it is repeated until the end.
+                    int read = 0, n;
+                    while ((n = cryptDecStream.Read(outputByte, read, outputByte.Length - read)) > 0)
+                        read += n;
 
                     /// Convert result into string
                     connectionKey = Encoding.UTF8.GetString(outputByte);
