@@ -81,7 +81,8 @@ namespace TELSAVEL.BaseLib {
                     logFileInfo.Delete();
                 }
 
-                StreamWriter sw = new StreamWriter(mPathname, true);
+                // The writer is disposed when the try block is left, also when writing throws.
+                using StreamWriter sw = new StreamWriter(mPathname, true);
                 if (text == "")
                     sw.WriteLine();
                 else {
